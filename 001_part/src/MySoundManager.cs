@@ -1,0 +1,11 @@
+using MoreMountains.Tools;
+using UnityEngine;
+
+public class MySoundManager : PersistentSingleton<MySoundManager> {
+    public void playMusic() {
+        GetComponent<AudioSource>().Play();
+    }
+    public void stopMusic() {
+        GetComponent<AudioSource>().Stop();
+    }
+}
