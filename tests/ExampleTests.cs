@@ -7,7 +7,8 @@ using Xunit;
 public class ExampleTests
 {
     readonly string folder = Directory.CreateTempSubdirectory().FullName;
-    string Prefs => File.ReadAllText(Path.Combine(folder, "PlayerPrefs.txt"));
+    string PrefsFile => Path.Combine(folder, "PlayerPrefs.txt");
+    string Prefs => File.ReadAllText(PrefsFile);
 
     // Element k holds what line k printed; the screen after line k starts element k + 1.
     string[] Play(string lines)
@@ -22,14 +23,14 @@ public class ExampleTests
     [Fact]
     public void SplashResetsOnceAndTheAdComesFromTheSecondLaunch()
     {
-        File.WriteAllText(Path.Combine(folder, "PlayerPrefs.txt"), "coins=500\n");
+        File.WriteAllText(PrefsFile, "coins=500\n");
         var first = Play("\n\n\n\n4\n");
         Assert.Matches("Loadingbarfilling(?s:.*)\"30%\"(?s:.*)\"60%\"(?s:.*)\"90%\"", string.Join("", first[..5]));
         Assert.Matches("^MainMenu\n   SoundManager: AudioSource playing.*\n   SoundBtn: Image \\(sound_off", first[5]);
         Assert.Contains("Event Level1", first[4]);
         Assert.DoesNotContain("Banner", first[5] + first[6]);
         Assert.Contains("coins=0", Prefs);
-        File.WriteAllText(Path.Combine(folder, "PlayerPrefs.txt"), Prefs.Replace("coins=0", "coins=500"));
+        File.WriteAllText(PrefsFile, Prefs.Replace("coins=0", "coins=500"));
         var second = Play("\n\n\n\n2\n2\n2\n");
         Assert.Contains("coins=500", Prefs);
         Assert.DoesNotContain("Banner", second[5]);
