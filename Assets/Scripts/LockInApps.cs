@@ -7,9 +7,9 @@ public class LockInApps : MonoBehaviour {
         
             // This runs only while the flag is unset. Setting it first means the counters and coin
             // balance reset once per install.
-            if (!PlayerPreFX.GetBool("INAPPSLOCKED"))
+            if (!PlayerPrefsX.GetBool("INAPPSLOCKED"))
             {
-                PlayerPreFX.SetBool("INAPPSLOCKED", true);
+                PlayerPrefsX.SetBool("INAPPSLOCKED", true);
                 PlayerPrefs.SetInt("COINS_COLLECTED", 0);
                 PlayerPrefs.SetInt("FAILCOUNTER", 1);
                 PlayerPrefs.SetInt("SUCCESSCOUNTER", 1);

@@ -27,11 +27,11 @@ public class MainMenu : MonoBehaviour
             GameObject.Find("SoundBtn").GetComponent<Image>().sprite = Resources.Load<Sprite>("sound_on");
         }
         // No ad on the very first launch, because the flag is written only after this check.
-        if (PlayerPreFX.GetBool("isNotFirstTime"))
+        if (PlayerPrefsX.GetBool("isNotFirstTime"))
         {
             StartCoroutine(showAd());
         }
-        PlayerPreFX.SetBool("isNotFirstTime", true);
+        PlayerPrefsX.SetBool("isNotFirstTime", true);
         DMAD.Instance.LogEvent("Level1");
     }
 
@@ -93,12 +93,12 @@ public class MainMenu : MonoBehaviour
         {
             GameManager.Instance.isMusic=!GameManager.Instance.isMusic;
             PersistentSingleton<MySoundManager>.Instance.playMusic();
-            PlayerPreFX.SetBool("IS_SOUND_EFFECTS_ACTIVE", true);
+            PlayerPrefsX.SetBool("IS_SOUND_EFFECTS_ACTIVE", true);
             GameObject.Find("SoundBtn").GetComponent<Image>().sprite = Resources.Load<Sprite>("sound_off");
         }
         else
         {
-            PlayerPreFX.SetBool("IS_SOUND_EFFECTS_ACTIVE", false);
+            PlayerPrefsX.SetBool("IS_SOUND_EFFECTS_ACTIVE", false);
             PersistentSingleton<MySoundManager>.Instance.stopMusic();
             GameObject.Find("SoundBtn").GetComponent<Image>().sprite = Resources.Load<Sprite>("sound_on");
             GameManager.Instance.isMusic = !GameManager.Instance.isMusic;

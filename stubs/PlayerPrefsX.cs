@@ -1,6 +1,7 @@
+// Stand-in for the PlayerPrefsX script: bools stored in PlayerPrefs as 1 and 0.
 using UnityEngine;
 
-public class PlayerPreFX {
+public class PlayerPrefsX {
     public static bool GetBool(string key) {
         return PlayerPrefs.GetInt(key) == 1;
     }
