@@ -9,11 +9,11 @@ public class ScriptTests
     public void CoinBalanceIsUnclampedAndResets()
     {
         var game = GameManager.Instance;
-        game.RestCoin();
+        game.ResetCoin();
         game.SetCoin(100, true);
         game.SetCoin(150, false);
         Assert.Equal(-50, game.GetCoin());
-        game.RestCoin();
+        game.ResetCoin();
         Assert.Equal(0, game.GetCoin());
     }
 

@@ -56,7 +56,7 @@ public class GameManager {
     public int GetCoin() {
         return PlayerPrefs.GetInt(COIN);
     }
-    public void RestCoin() {
+    public void ResetCoin() {
         PlayerPrefs.SetInt(COIN,0);
     }
 }

@@ -14,7 +14,7 @@ public class LockInApps : MonoBehaviour {
                 PlayerPrefs.SetInt("FAILCOUNTER", 1);
                 PlayerPrefs.SetInt("SUCCESSCOUNTER", 1);
                 PlayerPrefs.SetInt("LEVELS_UNLOCKED", 0);
-                GameManager.Instance.RestCoin();
+                GameManager.Instance.ResetCoin();
             }
     }
 }
