@@ -24,7 +24,6 @@ namespace UnityEngine
         public GameObject gameObject;
         internal override bool alive => gameObject;
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public Component GetComponent(Type type) => gameObject.components.Find(type.IsInstanceOfType);
         public override string ToString() => GetType().Name;
     }
 

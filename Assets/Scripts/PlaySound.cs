@@ -9,20 +9,19 @@ public class PlaySound : MonoBehaviour
 
     public PlaySound()
     {
-        samplesPerSecond = 0xac44;
+        samplesPerSecond = 44100;
     }
 
     public virtual void PlayCompleteSound(object delay)
     {
-        AudioSource audioSource = (AudioSource) GetComponent(typeof(AudioSource));
-        object delayText = delay;
+        AudioSource audioSource = GetComponent<AudioSource>();
         if (!(delay is string))
         {
-            delayText = RuntimeServices.Coerce(delayText, typeof(string));
+            delay = RuntimeServices.Coerce(delay, typeof(string));
         }
         // Seconds become a sample count: "1.5" at 44100 gives a 66150-sample delay. Non-numeric
         // text makes float.Parse throw.
-        audioSource.Play((ulong) (float.Parse((string) delayText) * ((float) samplesPerSecond)));
+        audioSource.Play((ulong) (float.Parse((string) delay) * samplesPerSecond));
     }
 
     public virtual void Main()
