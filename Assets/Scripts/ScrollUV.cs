@@ -20,9 +20,7 @@ public class ScrollUV : MonoBehaviour
     {
         // Offset comes from elapsed time, not per-frame accumulation: speed 0.5 after 4 seconds
         // gives 2.
-        float num = Time.time * scrollSpeed_X;
-        float num2 = Time.time * scrollSpeed_Y;
-        GetComponent<Renderer>().material.mainTextureOffset = new Vector2(num, num2);
+        GetComponent<Renderer>().material.mainTextureOffset = new Vector2(Time.time * scrollSpeed_X, Time.time * scrollSpeed_Y);
     }
 
     public virtual void Main()
